@@ -309,13 +309,14 @@ namespace MireLor
             catch (Exception e)
             {
                 // Reset the settings after a read failure. Values parsed before the failing line
-                // are overwritten, except that TopMost keeps whatever was already applied.
+                // are overwritten.
                 MessageBox.Show("Error encountered while reading from configuration file '" + ConfigFile + "':\n\n" + e.Message,
                                 "Configuration File Read Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 SelectedAlgorithm = "SHA256";
                 uppercaseToolStripMenuItem.Checked = false;
                 Uppercase = uppercaseToolStripMenuItem.Checked;
                 alwaysOnTopToolStripMenuItem.Checked = false;
+                TopMost = alwaysOnTopToolStripMenuItem.Checked;
             }
         }
 
@@ -1123,17 +1124,18 @@ namespace MireLor
         }
 
         /// <summary>
-        /// Keeps the Algorithm menu acting as a radio group. CheckOnClick checks the clicked item,
-        /// so the others must be cleared.
+        /// Keeps the Algorithm menu acting as a radio group. CheckOnClick toggles the clicked item,
+        /// which unchecks it when it was already checked, so the chosen item is checked here too
+        /// and the others are cleared.
         /// </summary>
         private void UncheckExcept(string item)
         {
-            if (item != "MD5") { I_MD5.Checked = false; }
-            if (item != "SHA1") { I_SHA1.Checked = false; }
-            if (item != "SHA256") { I_SHA256.Checked = false; }
-            if (item != "SHA384") { I_SHA384.Checked = false; }
-            if (item != "SHA512") { I_SHA512.Checked = false; }
-            if (item != "RIPEMD160") { I_RIPEMD160.Checked = false; }
+            I_MD5.Checked = item == "MD5";
+            I_SHA1.Checked = item == "SHA1";
+            I_SHA256.Checked = item == "SHA256";
+            I_SHA384.Checked = item == "SHA384";
+            I_SHA512.Checked = item == "SHA512";
+            I_RIPEMD160.Checked = item == "RIPEMD160";
         }
 
         // ====================
@@ -1544,6 +1546,16 @@ namespace MireLor
                 // never escapes the handler.
                 MessageBox.Show(ex.Message, "Input File Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
+        }
+    }
+
+    public static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.Run(new Spectrum());
         }
     }
 }
