@@ -78,8 +78,8 @@ namespace MireLor
                 "file is reported OK or FAILED, then a count of each.\r\n" +
                 "\r\n" +
                 "CONFIGURATION\r\n" +
-                "The settings are kept in spectrum.cfg beside the program, written anew when a setting changes and on " +
-                "exit; a missing file is created with the defaults. Its keys:\r\n" +
+                "The settings are kept in spectrum.cfg beside the program, saved when Uppercase or Always On Top is " +
+                "toggled, after each file hash and on exit; a missing file is created with the defaults. Its keys:\r\n" +
                 "DefaultAlgorithm=MD5, SHA1, SHA256 (the default), SHA384, SHA512 or RIPEMD160\r\n" +
                 "Uppercase=True or False (default False)\r\n" +
                 "AlwaysOnTop=True or False (default False)\r\n" +
