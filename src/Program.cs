@@ -175,12 +175,12 @@ namespace MireLor
                 }
                 else
                 {
-                    // Only one file argument reaches here. If the path does not exist,
-                    // File.GetAttributes throws, and nothing in this method catches it.
+                    // Only one file argument reaches here. A path that does not exist is not a
+                    // directory, so it is shown with the file-access-error marker.
                     string arg = args[1];
 
                     // Open designated file
-                    if ((File.GetAttributes(arg) & FileAttributes.Directory) == FileAttributes.Directory)
+                    if (Directory.Exists(arg))
                     {
                         MessageBox.Show(arg + " is a directory.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                         // The app cannot hash a directory, so it closes instead of opening an
@@ -193,7 +193,7 @@ namespace MireLor
                     // hashes the file. This line then hashes it a second time and overwrites the
                     // result with the same value.
                     Hash.Text = HashFile(arg);
-                    Status.Text = "OK";
+                    Status.Text = Hash.Text.StartsWith("(") ? "Error: cannot read file" : "OK";
                     BrowseButton.Select(); // Move focus from the hash copy menu item
                 }
 
@@ -269,41 +269,43 @@ namespace MireLor
                 }
                 else
                 {
-                    var config = new StreamReader(ConfigFile);
-                    while (!config.EndOfStream)
+                    using (var config = new StreamReader(ConfigFile))
                     {
-                        string line = config.ReadLine();
-
-                        // Blank lines and '#' comments are skipped. Checking the empty string
-                        // first keeps line[0] from throwing on an empty line.
-                        if (line != "" && line[0] != '#')
+                        while (!config.EndOfStream)
                         {
-                            // Keys may appear in any order. If a key repeats, the last occurrence
-                            // wins. Lines matching no key are ignored.
-                            if (line.StartsWith(ConfigurationVariables.DefaultAlgorithm))
+                            string line = config.ReadLine();
+
+                            // Blank lines and '#' comments are skipped. Checking the empty string
+                            // first keeps line[0] from throwing on an empty line.
+                            if (line != "" && line[0] != '#')
                             {
-                                SelectedAlgorithm = line.Substring(ConfigurationVariables.DefaultAlgorithm.Length);
+                                // Keys may appear in any order. If a key repeats, the last occurrence
+                                // wins. Lines matching no key are ignored.
+                                if (line.StartsWith(ConfigurationVariables.DefaultAlgorithm))
+                                {
+                                    SelectedAlgorithm = line.Substring(ConfigurationVariables.DefaultAlgorithm.Length);
+                                }
+                                if (line.StartsWith(ConfigurationVariables.Uppercase))
+                                {
+                                    // Convert.ToBoolean accepts "True" or "False" in any case. Any
+                                    // other value throws, which drops the whole load into the catch
+                                    // block below.
+                                    uppercaseToolStripMenuItem.Checked = Convert.ToBoolean(line.Substring(ConfigurationVariables.Uppercase.Length));
+                                }
+                                // Re-synced on every line, so Uppercase follows the menu item even
+                                // when this line sets some other key.
+                                Uppercase = uppercaseToolStripMenuItem.Checked;
+                                if (line.StartsWith(ConfigurationVariables.AlwaysOnTop))
+                                {
+                                    alwaysOnTopToolStripMenuItem.Checked = Convert.ToBoolean(line.Substring(ConfigurationVariables.AlwaysOnTop.Length));
+                                }
+                                // Like Uppercase, TopMost is re-applied from the menu check state
+                                // after every non-comment line.
+                                TopMost = alwaysOnTopToolStripMenuItem.Checked;
                             }
-                            if (line.StartsWith(ConfigurationVariables.Uppercase))
-                            {
-                                // Convert.ToBoolean accepts "True" or "False" in any case. Any
-                                // other value throws, which drops the whole load into the catch
-                                // block below.
-                                uppercaseToolStripMenuItem.Checked = Convert.ToBoolean(line.Substring(ConfigurationVariables.Uppercase.Length));
-                            }
-                            // Re-synced on every line, so Uppercase follows the menu item even
-                            // when this line sets some other key.
-                            Uppercase = uppercaseToolStripMenuItem.Checked;
-                            if (line.StartsWith(ConfigurationVariables.AlwaysOnTop))
-                            {
-                                alwaysOnTopToolStripMenuItem.Checked = Convert.ToBoolean(line.Substring(ConfigurationVariables.AlwaysOnTop.Length));
-                            }
-                            // Like Uppercase, TopMost is re-applied from the menu check state
-                            // after every non-comment line.
-                            TopMost = alwaysOnTopToolStripMenuItem.Checked;
                         }
+                        config.Close();
                     }
-                    config.Close();
                 }
             }
             catch (Exception e)
@@ -370,18 +372,18 @@ namespace MireLor
         {
             try
             {
-                var fs = new FileStream(f, FileMode.Open, FileAccess.Read);
-                System.Security.Cryptography.MD5 emd5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
-                var result = emd5.ComputeHash(fs);
-                // If ComputeHash throws, this Close is skipped and the stream is left to the
-                // finalizer.
-                fs.Close();
-                var buff = new System.Text.StringBuilder();
-                for (int x = 0; x < result.Length; x++)
+                using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    buff.Append(result[x].ToString("x2"));
+                    System.Security.Cryptography.MD5 emd5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
+                    var result = emd5.ComputeHash(fs);
+                    fs.Close();
+                    var buff = new System.Text.StringBuilder();
+                    for (int x = 0; x < result.Length; x++)
+                    {
+                        buff.Append(result[x].ToString("x2"));
+                    }
+                    return Uppercase ? buff.ToString().ToUpper() : buff.ToString().ToLower();
                 }
-                return Uppercase ? buff.ToString().ToUpper() : buff.ToString().ToLower();
             }
             catch (Exception)
             {
@@ -394,10 +396,7 @@ namespace MireLor
         // ============================
         public static string MD5Files(string f)
         {
-            // File.GetAttributes throws for a path that does not exist, so a missing path normally
-            // fails here before the File.Exists check below is reached.
-            FileAttributes attr = File.GetAttributes(f);
-            if ((attr & FileAttributes.Directory) == FileAttributes.Directory)
+            if (Directory.Exists(f))
             {
                 new FileInfo(f);
                 return     "(directory)                       ";
@@ -408,20 +407,29 @@ namespace MireLor
                 return "(invalid)                       ";
             }
 
-            var fs = new FileStream(f, FileMode.Open, FileAccess.Read);
-            System.Security.Cryptography.MD5 emd5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
-            var result = emd5.ComputeHash(fs);
-            fs.Close();
-            var buff = new System.Text.StringBuilder();
-            for (int x = 0; x < result.Length; x++)
+            try
             {
-                buff.Append(result[x].ToString("x2"));
+                using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
+                {
+                    System.Security.Cryptography.MD5 emd5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
+                    var result = emd5.ComputeHash(fs);
+                    fs.Close();
+                    var buff = new System.Text.StringBuilder();
+                    for (int x = 0; x < result.Length; x++)
+                    {
+                        buff.Append(result[x].ToString("x2"));
+                    }
+                    if (Uppercase == false)
+                    {
+                        return buff.ToString().ToLower();
+                    }
+                    return buff.ToString().ToUpper();
+                }
             }
-            if (Uppercase == false)
+            catch (Exception)
             {
-                return buff.ToString().ToLower();
+                return "(file access error)";
             }
-            return buff.ToString().ToUpper();
         }
 
         // ======================
@@ -493,16 +501,18 @@ namespace MireLor
         {
             try
             {
-                var fs = new FileStream(f, FileMode.Open, FileAccess.Read);
-                System.Security.Cryptography.SHA1 emd5 = new System.Security.Cryptography.SHA1CryptoServiceProvider();
-                var result = emd5.ComputeHash(fs);
-                fs.Close();
-                var buff = new System.Text.StringBuilder();
-                for (int x = 0; x < result.Length; x++)
+                using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    buff.Append(result[x].ToString("x2"));
+                    System.Security.Cryptography.SHA1 emd5 = new System.Security.Cryptography.SHA1CryptoServiceProvider();
+                    var result = emd5.ComputeHash(fs);
+                    fs.Close();
+                    var buff = new System.Text.StringBuilder();
+                    for (int x = 0; x < result.Length; x++)
+                    {
+                        buff.Append(result[x].ToString("x2"));
+                    }
+                    return Uppercase ? buff.ToString().ToUpper() : buff.ToString().ToLower();
                 }
-                return Uppercase ? buff.ToString().ToUpper() : buff.ToString().ToLower();
             }
             catch (Exception)
             {
@@ -515,8 +525,7 @@ namespace MireLor
         // ============================
         public static string SHA1Files(string f)
         {
-            FileAttributes attr = File.GetAttributes(f);
-            if ((attr & FileAttributes.Directory) == FileAttributes.Directory)
+            if (Directory.Exists(f))
             {
                 new FileInfo(f);
                 return     "(directory)                       ";
@@ -527,20 +536,29 @@ namespace MireLor
                 return "(invalid)                       ";
             }
 
-            var fs = new FileStream(f, FileMode.Open, FileAccess.Read);
-            System.Security.Cryptography.SHA1 emd5 = new System.Security.Cryptography.SHA1CryptoServiceProvider();
-            var result = emd5.ComputeHash(fs);
-            fs.Close();
-            var buff = new System.Text.StringBuilder();
-            for (int x = 0; x < result.Length; x++)
+            try
             {
-                buff.Append(result[x].ToString("x2"));
+                using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
+                {
+                    System.Security.Cryptography.SHA1 emd5 = new System.Security.Cryptography.SHA1CryptoServiceProvider();
+                    var result = emd5.ComputeHash(fs);
+                    fs.Close();
+                    var buff = new System.Text.StringBuilder();
+                    for (int x = 0; x < result.Length; x++)
+                    {
+                        buff.Append(result[x].ToString("x2"));
+                    }
+                    if (Uppercase == false)
+                    {
+                        return buff.ToString().ToLower();
+                    }
+                    return buff.ToString().ToUpper();
+                }
             }
-            if (Uppercase == false)
+            catch (Exception)
             {
-                return buff.ToString().ToLower();
+                return "(file access error)";
             }
-            return buff.ToString().ToUpper();
         }
 
         // =======================
@@ -609,16 +627,18 @@ namespace MireLor
         {
             try
             {
-                var fs = new FileStream(f, FileMode.Open, FileAccess.Read);
-                System.Security.Cryptography.SHA256 emd5 = new System.Security.Cryptography.SHA256CryptoServiceProvider();
-                var result = emd5.ComputeHash(fs);
-                fs.Close();
-                var buff = new System.Text.StringBuilder();
-                for (int x = 0; x < result.Length; x++)
+                using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    buff.Append(result[x].ToString("x2"));
+                    System.Security.Cryptography.SHA256 emd5 = new System.Security.Cryptography.SHA256CryptoServiceProvider();
+                    var result = emd5.ComputeHash(fs);
+                    fs.Close();
+                    var buff = new System.Text.StringBuilder();
+                    for (int x = 0; x < result.Length; x++)
+                    {
+                        buff.Append(result[x].ToString("x2"));
+                    }
+                    return Uppercase ? buff.ToString().ToUpper() : buff.ToString().ToLower();
                 }
-                return Uppercase ? buff.ToString().ToUpper() : buff.ToString().ToLower();
             }
             catch (Exception)
             {
@@ -631,8 +651,7 @@ namespace MireLor
         // ============================
         public static string SHA256Files(string f)
         {
-            FileAttributes attr = File.GetAttributes(f);
-            if ((attr & FileAttributes.Directory) == FileAttributes.Directory)
+            if (Directory.Exists(f))
             {
                 new FileInfo(f);
                 return     "(directory)                       ";
@@ -643,20 +662,29 @@ namespace MireLor
                 return "(invalid)                       ";
             }
 
-            var fs = new FileStream(f, FileMode.Open, FileAccess.Read);
-            System.Security.Cryptography.SHA256 emd5 = new System.Security.Cryptography.SHA256CryptoServiceProvider();
-            var result = emd5.ComputeHash(fs);
-            fs.Close();
-            var buff = new System.Text.StringBuilder();
-            for (int x = 0; x < result.Length; x++)
+            try
             {
-                buff.Append(result[x].ToString("x2"));
+                using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
+                {
+                    System.Security.Cryptography.SHA256 emd5 = new System.Security.Cryptography.SHA256CryptoServiceProvider();
+                    var result = emd5.ComputeHash(fs);
+                    fs.Close();
+                    var buff = new System.Text.StringBuilder();
+                    for (int x = 0; x < result.Length; x++)
+                    {
+                        buff.Append(result[x].ToString("x2"));
+                    }
+                    if (Uppercase == false)
+                    {
+                        return buff.ToString().ToLower();
+                    }
+                    return buff.ToString().ToUpper();
+                }
             }
-            if (Uppercase == false)
+            catch (Exception)
             {
-                return buff.ToString().ToLower();
+                return "(file access error)";
             }
-            return buff.ToString().ToUpper();
         }
 
         // =========================
@@ -725,16 +753,18 @@ namespace MireLor
         {
             try
             {
-                var fs = new FileStream(f, FileMode.Open, FileAccess.Read);
-                System.Security.Cryptography.SHA384 emd5 = new System.Security.Cryptography.SHA384CryptoServiceProvider();
-                var result = emd5.ComputeHash(fs);
-                fs.Close();
-                var buff = new System.Text.StringBuilder();
-                for (int x = 0; x < result.Length; x++)
+                using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    buff.Append(result[x].ToString("x2"));
+                    System.Security.Cryptography.SHA384 emd5 = new System.Security.Cryptography.SHA384CryptoServiceProvider();
+                    var result = emd5.ComputeHash(fs);
+                    fs.Close();
+                    var buff = new System.Text.StringBuilder();
+                    for (int x = 0; x < result.Length; x++)
+                    {
+                        buff.Append(result[x].ToString("x2"));
+                    }
+                    return Uppercase ? buff.ToString().ToUpper() : buff.ToString().ToLower();
                 }
-                return Uppercase ? buff.ToString().ToUpper() : buff.ToString().ToLower();
             }
             catch (Exception)
             {
@@ -747,8 +777,7 @@ namespace MireLor
         // ============================
         public static string SHA384Files(string f)
         {
-            FileAttributes attr = File.GetAttributes(f);
-            if ((attr & FileAttributes.Directory) == FileAttributes.Directory)
+            if (Directory.Exists(f))
             {
                 new FileInfo(f);
                 return "(directory)                       ";
@@ -759,20 +788,29 @@ namespace MireLor
                 return "(invalid)                       ";
             }
 
-            var fs = new FileStream(f, FileMode.Open, FileAccess.Read);
-            System.Security.Cryptography.SHA384 emd5 = new System.Security.Cryptography.SHA384CryptoServiceProvider();
-            var result = emd5.ComputeHash(fs);
-            fs.Close();
-            var buff = new System.Text.StringBuilder();
-            for (int x = 0; x < result.Length; x++)
+            try
             {
-                buff.Append(result[x].ToString("x2"));
+                using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
+                {
+                    System.Security.Cryptography.SHA384 emd5 = new System.Security.Cryptography.SHA384CryptoServiceProvider();
+                    var result = emd5.ComputeHash(fs);
+                    fs.Close();
+                    var buff = new System.Text.StringBuilder();
+                    for (int x = 0; x < result.Length; x++)
+                    {
+                        buff.Append(result[x].ToString("x2"));
+                    }
+                    if (Uppercase == false)
+                    {
+                        return buff.ToString().ToLower();
+                    }
+                    return buff.ToString().ToUpper();
+                }
             }
-            if (Uppercase == false)
+            catch (Exception)
             {
-                return buff.ToString().ToLower();
+                return "(file access error)";
             }
-            return buff.ToString().ToUpper();
         }
 
         // ========================
@@ -841,16 +879,18 @@ namespace MireLor
         {
             try
             {
-                var fs = new FileStream(f, FileMode.Open, FileAccess.Read);
-                System.Security.Cryptography.SHA512 emd5 = new System.Security.Cryptography.SHA512CryptoServiceProvider();
-                var result = emd5.ComputeHash(fs);
-                fs.Close();
-                var buff = new System.Text.StringBuilder();
-                for (int x = 0; x < result.Length; x++)
+                using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    buff.Append(result[x].ToString("x2"));
+                    System.Security.Cryptography.SHA512 emd5 = new System.Security.Cryptography.SHA512CryptoServiceProvider();
+                    var result = emd5.ComputeHash(fs);
+                    fs.Close();
+                    var buff = new System.Text.StringBuilder();
+                    for (int x = 0; x < result.Length; x++)
+                    {
+                        buff.Append(result[x].ToString("x2"));
+                    }
+                    return Uppercase ? buff.ToString().ToUpper() : buff.ToString().ToLower();
                 }
-                return Uppercase ? buff.ToString().ToUpper() : buff.ToString().ToLower();
             }
             catch (Exception)
             {
@@ -863,8 +903,7 @@ namespace MireLor
         // ============================
         public static string SHA512Files(string f)
         {
-            FileAttributes attr = File.GetAttributes(f);
-            if ((attr & FileAttributes.Directory) == FileAttributes.Directory)
+            if (Directory.Exists(f))
             {
                 new FileInfo(f);
                 return     "(directory)                       ";
@@ -875,20 +914,29 @@ namespace MireLor
                 return "(invalid)                       ";
             }
 
-            var fs = new FileStream(f, FileMode.Open, FileAccess.Read);
-            System.Security.Cryptography.SHA512 emd5 = new System.Security.Cryptography.SHA512CryptoServiceProvider();
-            var result = emd5.ComputeHash(fs);
-            fs.Close();
-            var buff = new System.Text.StringBuilder();
-            for (int x = 0; x < result.Length; x++)
+            try
             {
-                buff.Append(result[x].ToString("x2"));
+                using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
+                {
+                    System.Security.Cryptography.SHA512 emd5 = new System.Security.Cryptography.SHA512CryptoServiceProvider();
+                    var result = emd5.ComputeHash(fs);
+                    fs.Close();
+                    var buff = new System.Text.StringBuilder();
+                    for (int x = 0; x < result.Length; x++)
+                    {
+                        buff.Append(result[x].ToString("x2"));
+                    }
+                    if (Uppercase == false)
+                    {
+                        return buff.ToString().ToLower();
+                    }
+                    return buff.ToString().ToUpper();
+                }
             }
-            if (Uppercase == false)
+            catch (Exception)
             {
-                return buff.ToString().ToLower();
+                return "(file access error)";
             }
-            return buff.ToString().ToUpper();
         }
 
         // =======================
@@ -958,16 +1006,18 @@ namespace MireLor
         {
             try
             {
-                var fs = new FileStream(f, FileMode.Open, FileAccess.Read);
-                System.Security.Cryptography.RIPEMD160Managed emd5 = (System.Security.Cryptography.RIPEMD160Managed)System.Security.Cryptography.RIPEMD160.Create();
-                var result = emd5.ComputeHash(fs);
-                fs.Close();
-                var buff = new System.Text.StringBuilder();
-                for (int x = 0; x < result.Length; x++)
+                using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    buff.Append(result[x].ToString("x2"));
+                    System.Security.Cryptography.RIPEMD160Managed emd5 = (System.Security.Cryptography.RIPEMD160Managed)System.Security.Cryptography.RIPEMD160.Create();
+                    var result = emd5.ComputeHash(fs);
+                    fs.Close();
+                    var buff = new System.Text.StringBuilder();
+                    for (int x = 0; x < result.Length; x++)
+                    {
+                        buff.Append(result[x].ToString("x2"));
+                    }
+                    return Uppercase ? buff.ToString().ToUpper() : buff.ToString().ToLower();
                 }
-                return Uppercase ? buff.ToString().ToUpper() : buff.ToString().ToLower();
             }
             catch (Exception)
             {
@@ -980,8 +1030,7 @@ namespace MireLor
         // ==============================
         public static string RIPEMD160Files(string f)
         {
-            FileAttributes attr = File.GetAttributes(f);
-            if ((attr & FileAttributes.Directory) == FileAttributes.Directory)
+            if (Directory.Exists(f))
             {
                 new FileInfo(f);
                 return   "(directory)                       ";
@@ -992,20 +1041,29 @@ namespace MireLor
                 return "(invalid)                       ";
             }
 
-            var fs = new FileStream(f, FileMode.Open, FileAccess.Read);
-            System.Security.Cryptography.RIPEMD160Managed emd5 = (System.Security.Cryptography.RIPEMD160Managed)System.Security.Cryptography.RIPEMD160.Create();
-            var result = emd5.ComputeHash(fs);
-            fs.Close();
-            var buff = new System.Text.StringBuilder();
-            for (int x = 0; x < result.Length; x++)
+            try
             {
-                buff.Append(result[x].ToString("x2"));
+                using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
+                {
+                    System.Security.Cryptography.RIPEMD160Managed emd5 = (System.Security.Cryptography.RIPEMD160Managed)System.Security.Cryptography.RIPEMD160.Create();
+                    var result = emd5.ComputeHash(fs);
+                    fs.Close();
+                    var buff = new System.Text.StringBuilder();
+                    for (int x = 0; x < result.Length; x++)
+                    {
+                        buff.Append(result[x].ToString("x2"));
+                    }
+                    if (Uppercase == false)
+                    {
+                        return buff.ToString().ToLower();
+                    }
+                    return buff.ToString().ToUpper();
+                }
             }
-            if (Uppercase == false)
+            catch (Exception)
             {
-                return buff.ToString().ToLower();
+                return "(file access error)";
             }
-            return buff.ToString().ToUpper();
         }
 
         // ===========================
@@ -1246,8 +1304,8 @@ namespace MireLor
                 Hash.Text = uppercaseToolStripMenuItem.Checked ? RIPEMD160File(TargetFile.Text).ToUpper() : RIPEMD160File(TargetFile.Text);
                 SaveConfigFile(); // Save configuration file
             }
-            // Set even when the helper returned the file-access-error marker.
-            Status.Text = "OK";
+            // The helpers' error markers start with '(', which no hex digest does.
+            Status.Text = Hash.Text.StartsWith("(") ? "Error: cannot read file" : "OK";
         }
 
         // =================
@@ -1460,10 +1518,10 @@ namespace MireLor
             if (e.KeyCode == Keys.Escape)
             {
                 Close();
+                // Only Esc is suppressed; other keys go on to the focused control.
+                e.SuppressKeyPress = true;
+                e.Handled = true;
             }
-            // Every key press is suppressed at form level, whatever the key.
-            e.SuppressKeyPress = true;
-            e.Handled = true;
         }
 
         /// <summary>
@@ -1537,7 +1595,7 @@ namespace MireLor
                     // HashFile result on the next line is discarded.
                     TargetFile.Text = fileList[0];
                     HashFile(TargetFile.Text);
-                    Status.Text = "OK";
+                    Status.Text = Hash.Text.StartsWith("(") ? "Error: cannot read file" : "OK";
                 }
             }
             catch (Exception ex)

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -116,17 +117,11 @@ namespace MireLor.Tests
             return w.Text;
         }
 
-        // Load goes on to the test host's own command line, which names no file of ours; what it
-        // does with it is not these tests' concern.
+        // Load goes on to the test host's own command line, which names no file of ours; the
+        // list it makes of it is closed unread.
         static void Load(Spectrum f)
         {
-            try
-            {
-                Call(f, "MireLor_Load", f, EventArgs.Empty);
-            }
-            catch (TargetInvocationException)
-            {
-            }
+            Modal("Multiple", w => null, () => Call(f, "MireLor_Load", f, EventArgs.Empty));
         }
 
         // Job 1
@@ -172,6 +167,26 @@ namespace MireLor.Tests
                 Assert.Equal("SHA256", Spectrum.SelectedAlgorithm);
                 Assert.False(Spectrum.Uppercase);
                 Assert.False(f.TopMost);
+            }
+        }
+
+        [Fact]
+        public void Start_WithAPathThatDoesNotExist_KeepsTheWindowOpen()
+        {
+            // The program is run as a user starts it; its configuration file is the one in dir.
+            string exe = Path.Combine(dir, "Spectrum.exe");
+            File.Copy(typeof(Spectrum).Assembly.Location, exe);
+            var start = new ProcessStartInfo("mono", "\"" + exe + "\" \"" + Path.Combine(dir, "missing.txt") + "\"") { UseShellExecute = false };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var p = Process.Start(start))
+            {
+                bool exited = p.WaitForExit(5000);
+                if (!exited)
+                {
+                    p.Kill();
+                    p.WaitForExit();
+                }
+                Assert.False(exited);
             }
         }
 
@@ -225,18 +240,23 @@ namespace MireLor.Tests
 
         // Job 3
         [Fact]
-        public void HashSeveralFiles_ListsEachWithFoldersMarked()
+        public void HashSeveralFiles_ListsEachWithFoldersAndUnreadablePathsMarked()
         {
             string empty = Write("empty.txt", "");
             string sub = Directory.CreateDirectory(Path.Combine(dir, "sub")).FullName;
+            string locked = Write("locked.txt", "");
+            using (new FileStream(locked, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
             using (var f = new Spectrum())
             {
-                string list = Modal("Multiple", w => ((Multiple)w).HashList.Text, () => Drop(f, abc, empty, sub));
+                string list = Modal("Multiple", w => ((Multiple)w).HashList.Text,
+                                    () => Drop(f, abc, empty, sub, Path.Combine(dir, "missing.txt"), locked));
                 string[] lines = list.Split(new[] { "\r\n" }, StringSplitOptions.None);
                 Assert.Equal(AbcSha256 + "  abc.txt", lines[0]);
                 Assert.Equal(EmptySha256 + "  empty.txt", lines[1]);
                 Assert.Matches(@"^\(directory\) +sub$", lines[2]);
-                Assert.Equal("", lines[3]);
+                Assert.Matches(@"^\(invalid\) +missing.txt$", lines[3]);
+                Assert.Equal("(file access error)  locked.txt", lines[4]);
+                Assert.Equal("", lines[5]);
                 // The first dropped file is then shown in the main window.
                 Assert.Equal(AbcSha256, f.Hash.Text);
             }
