@@ -240,9 +240,7 @@ namespace MireLor
             // 
             this.I_MD5.CheckOnClick = true;
             this.I_MD5.Name = "I_MD5";
-            this.I_MD5.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.ShiftKey)
-                        | System.Windows.Forms.Keys.Space)
-                        | System.Windows.Forms.Keys.Control)));
+            this.I_MD5.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.D1 | System.Windows.Forms.Keys.Control)));
             this.I_MD5.Size = new System.Drawing.Size(205, 24);
             this.I_MD5.Text = "MD&5";
             this.I_MD5.Click += new System.EventHandler(this.MD5_Click);
@@ -251,9 +249,7 @@ namespace MireLor
             // 
             this.I_SHA1.CheckOnClick = true;
             this.I_SHA1.Name = "I_SHA1";
-            this.I_SHA1.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.ShiftKey)
-                        | System.Windows.Forms.Keys.Space)
-                        | System.Windows.Forms.Keys.Control)));
+            this.I_SHA1.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.D2 | System.Windows.Forms.Keys.Control)));
             this.I_SHA1.Size = new System.Drawing.Size(205, 24);
             this.I_SHA1.Text = "SHA&1";
             this.I_SHA1.Click += new System.EventHandler(this.SHA1_Click);
@@ -264,10 +260,7 @@ namespace MireLor
             this.I_SHA256.CheckOnClick = true;
             this.I_SHA256.CheckState = System.Windows.Forms.CheckState.Checked;
             this.I_SHA256.Name = "I_SHA256";
-            this.I_SHA256.ShortcutKeys = ((System.Windows.Forms.Keys)(((((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.RButton)
-                        | System.Windows.Forms.Keys.ShiftKey)
-                        | System.Windows.Forms.Keys.Space)
-                        | System.Windows.Forms.Keys.Control)));
+            this.I_SHA256.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.D3 | System.Windows.Forms.Keys.Control)));
             this.I_SHA256.Size = new System.Drawing.Size(205, 24);
             this.I_SHA256.Text = "SHA&256";
             this.I_SHA256.Click += new System.EventHandler(this.SHA256_Click);
@@ -276,9 +269,7 @@ namespace MireLor
             // 
             this.I_SHA384.CheckOnClick = true;
             this.I_SHA384.Name = "I_SHA384";
-            this.I_SHA384.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.MButton | System.Windows.Forms.Keys.ShiftKey)
-                        | System.Windows.Forms.Keys.Space)
-                        | System.Windows.Forms.Keys.Control)));
+            this.I_SHA384.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.D4 | System.Windows.Forms.Keys.Control)));
             this.I_SHA384.Size = new System.Drawing.Size(205, 24);
             this.I_SHA384.Text = "SHA&384";
             this.I_SHA384.Click += new System.EventHandler(this.SHA384_Click);
@@ -287,10 +278,7 @@ namespace MireLor
             // 
             this.I_SHA512.CheckOnClick = true;
             this.I_SHA512.Name = "I_SHA512";
-            this.I_SHA512.ShortcutKeys = ((System.Windows.Forms.Keys)(((((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.MButton)
-                        | System.Windows.Forms.Keys.ShiftKey)
-                        | System.Windows.Forms.Keys.Space)
-                        | System.Windows.Forms.Keys.Control)));
+            this.I_SHA512.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.D5 | System.Windows.Forms.Keys.Control)));
             this.I_SHA512.Size = new System.Drawing.Size(205, 24);
             this.I_SHA512.Text = "SHA&512";
             this.I_SHA512.Click += new System.EventHandler(this.SHA512_Click);
@@ -299,10 +287,7 @@ namespace MireLor
             // 
             this.I_RIPEMD160.CheckOnClick = true;
             this.I_RIPEMD160.Name = "I_RIPEMD160";
-            this.I_RIPEMD160.ShortcutKeys = ((System.Windows.Forms.Keys)(((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton)
-                        | System.Windows.Forms.Keys.ShiftKey)
-                        | System.Windows.Forms.Keys.Space)
-                        | System.Windows.Forms.Keys.Control)));
+            this.I_RIPEMD160.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.D6 | System.Windows.Forms.Keys.Control)));
             this.I_RIPEMD160.Size = new System.Drawing.Size(205, 24);
             this.I_RIPEMD160.Text = "RIPEMD1&60";
             this.I_RIPEMD160.Click += new System.EventHandler(this.I_RIPEMD160_Click);
