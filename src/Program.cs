@@ -374,8 +374,8 @@ namespace MireLor
             {
                 using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    System.Security.Cryptography.MD5 emd5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
-                    var result = emd5.ComputeHash(fs);
+                    System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
+                    var result = md5.ComputeHash(fs);
                     fs.Close();
                     var buff = new System.Text.StringBuilder();
                     for (int x = 0; x < result.Length; x++)
@@ -411,8 +411,8 @@ namespace MireLor
             {
                 using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    System.Security.Cryptography.MD5 emd5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
-                    var result = emd5.ComputeHash(fs);
+                    System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
+                    var result = md5.ComputeHash(fs);
                     fs.Close();
                     var buff = new System.Text.StringBuilder();
                     for (int x = 0; x < result.Length; x++)
@@ -482,9 +482,9 @@ namespace MireLor
         // ====================
         public static string SHA1String(string input)
         {
-            using (var md5 = System.Security.Cryptography.SHA1.Create())
+            using (var sha1 = System.Security.Cryptography.SHA1.Create())
             {
-                byte[] data = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(input));
+                byte[] data = sha1.ComputeHash(System.Text.Encoding.UTF8.GetBytes(input));
                 var sBuilder = new System.Text.StringBuilder();
                 for (int i = 0; i < data.Length; ++i)
                 {
@@ -503,8 +503,8 @@ namespace MireLor
             {
                 using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    System.Security.Cryptography.SHA1 emd5 = new System.Security.Cryptography.SHA1CryptoServiceProvider();
-                    var result = emd5.ComputeHash(fs);
+                    System.Security.Cryptography.SHA1 sha1 = new System.Security.Cryptography.SHA1CryptoServiceProvider();
+                    var result = sha1.ComputeHash(fs);
                     fs.Close();
                     var buff = new System.Text.StringBuilder();
                     for (int x = 0; x < result.Length; x++)
@@ -540,8 +540,8 @@ namespace MireLor
             {
                 using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    System.Security.Cryptography.SHA1 emd5 = new System.Security.Cryptography.SHA1CryptoServiceProvider();
-                    var result = emd5.ComputeHash(fs);
+                    System.Security.Cryptography.SHA1 sha1 = new System.Security.Cryptography.SHA1CryptoServiceProvider();
+                    var result = sha1.ComputeHash(fs);
                     fs.Close();
                     var buff = new System.Text.StringBuilder();
                     for (int x = 0; x < result.Length; x++)
@@ -608,9 +608,9 @@ namespace MireLor
         // ======================
         public static string SHA256String(string input)
         {
-            using (var md5 = System.Security.Cryptography.SHA256.Create())
+            using (var sha256 = System.Security.Cryptography.SHA256.Create())
             {
-                byte[] data = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(input));
+                byte[] data = sha256.ComputeHash(System.Text.Encoding.UTF8.GetBytes(input));
                 var sBuilder = new System.Text.StringBuilder();
                 for (int i = 0; i < data.Length; ++i)
                 {
@@ -629,8 +629,8 @@ namespace MireLor
             {
                 using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    System.Security.Cryptography.SHA256 emd5 = new System.Security.Cryptography.SHA256CryptoServiceProvider();
-                    var result = emd5.ComputeHash(fs);
+                    System.Security.Cryptography.SHA256 sha256 = new System.Security.Cryptography.SHA256CryptoServiceProvider();
+                    var result = sha256.ComputeHash(fs);
                     fs.Close();
                     var buff = new System.Text.StringBuilder();
                     for (int x = 0; x < result.Length; x++)
@@ -666,8 +666,8 @@ namespace MireLor
             {
                 using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    System.Security.Cryptography.SHA256 emd5 = new System.Security.Cryptography.SHA256CryptoServiceProvider();
-                    var result = emd5.ComputeHash(fs);
+                    System.Security.Cryptography.SHA256 sha256 = new System.Security.Cryptography.SHA256CryptoServiceProvider();
+                    var result = sha256.ComputeHash(fs);
                     fs.Close();
                     var buff = new System.Text.StringBuilder();
                     for (int x = 0; x < result.Length; x++)
@@ -734,9 +734,9 @@ namespace MireLor
         // ======================
         public static string SHA384String(string input)
         {
-            using (var md5 = System.Security.Cryptography.SHA384.Create())
+            using (var sha384 = System.Security.Cryptography.SHA384.Create())
             {
-                byte[] data = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(input));
+                byte[] data = sha384.ComputeHash(System.Text.Encoding.UTF8.GetBytes(input));
                 var sBuilder = new System.Text.StringBuilder();
                 for (int i = 0; i < data.Length; ++i)
                 {
@@ -755,8 +755,8 @@ namespace MireLor
             {
                 using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    System.Security.Cryptography.SHA384 emd5 = new System.Security.Cryptography.SHA384CryptoServiceProvider();
-                    var result = emd5.ComputeHash(fs);
+                    System.Security.Cryptography.SHA384 sha384 = new System.Security.Cryptography.SHA384CryptoServiceProvider();
+                    var result = sha384.ComputeHash(fs);
                     fs.Close();
                     var buff = new System.Text.StringBuilder();
                     for (int x = 0; x < result.Length; x++)
@@ -792,8 +792,8 @@ namespace MireLor
             {
                 using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    System.Security.Cryptography.SHA384 emd5 = new System.Security.Cryptography.SHA384CryptoServiceProvider();
-                    var result = emd5.ComputeHash(fs);
+                    System.Security.Cryptography.SHA384 sha384 = new System.Security.Cryptography.SHA384CryptoServiceProvider();
+                    var result = sha384.ComputeHash(fs);
                     fs.Close();
                     var buff = new System.Text.StringBuilder();
                     for (int x = 0; x < result.Length; x++)
@@ -860,9 +860,9 @@ namespace MireLor
         // ======================
         public static string SHA512String(string input)
         {
-            using (var md5 = System.Security.Cryptography.SHA512.Create())
+            using (var sha512 = System.Security.Cryptography.SHA512.Create())
             {
-                byte[] data = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(input));
+                byte[] data = sha512.ComputeHash(System.Text.Encoding.UTF8.GetBytes(input));
                 var sBuilder = new System.Text.StringBuilder();
                 for (int i = 0; i < data.Length; ++i)
                 {
@@ -881,8 +881,8 @@ namespace MireLor
             {
                 using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    System.Security.Cryptography.SHA512 emd5 = new System.Security.Cryptography.SHA512CryptoServiceProvider();
-                    var result = emd5.ComputeHash(fs);
+                    System.Security.Cryptography.SHA512 sha512 = new System.Security.Cryptography.SHA512CryptoServiceProvider();
+                    var result = sha512.ComputeHash(fs);
                     fs.Close();
                     var buff = new System.Text.StringBuilder();
                     for (int x = 0; x < result.Length; x++)
@@ -918,8 +918,8 @@ namespace MireLor
             {
                 using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    System.Security.Cryptography.SHA512 emd5 = new System.Security.Cryptography.SHA512CryptoServiceProvider();
-                    var result = emd5.ComputeHash(fs);
+                    System.Security.Cryptography.SHA512 sha512 = new System.Security.Cryptography.SHA512CryptoServiceProvider();
+                    var result = sha512.ComputeHash(fs);
                     fs.Close();
                     var buff = new System.Text.StringBuilder();
                     for (int x = 0; x < result.Length; x++)
@@ -987,9 +987,9 @@ namespace MireLor
         public static string RIPEMD160String(string input)
         {
             // RIPEMD-160 produces 20 bytes, giving 40 hex characters.
-            using (var md5 = (System.Security.Cryptography.RIPEMD160Managed)System.Security.Cryptography.RIPEMD160.Create())
+            using (var ripemd160 = System.Security.Cryptography.RIPEMD160.Create())
             {
-                byte[] data = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(input));
+                byte[] data = ripemd160.ComputeHash(System.Text.Encoding.UTF8.GetBytes(input));
                 var sBuilder = new System.Text.StringBuilder();
                 for (int i = 0; i < data.Length; ++i)
                 {
@@ -1008,8 +1008,8 @@ namespace MireLor
             {
                 using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    System.Security.Cryptography.RIPEMD160Managed emd5 = (System.Security.Cryptography.RIPEMD160Managed)System.Security.Cryptography.RIPEMD160.Create();
-                    var result = emd5.ComputeHash(fs);
+                    System.Security.Cryptography.RIPEMD160 ripemd160 = System.Security.Cryptography.RIPEMD160.Create();
+                    var result = ripemd160.ComputeHash(fs);
                     fs.Close();
                     var buff = new System.Text.StringBuilder();
                     for (int x = 0; x < result.Length; x++)
@@ -1045,8 +1045,8 @@ namespace MireLor
             {
                 using (var fs = new FileStream(f, FileMode.Open, FileAccess.Read))
                 {
-                    System.Security.Cryptography.RIPEMD160Managed emd5 = (System.Security.Cryptography.RIPEMD160Managed)System.Security.Cryptography.RIPEMD160.Create();
-                    var result = emd5.ComputeHash(fs);
+                    System.Security.Cryptography.RIPEMD160 ripemd160 = System.Security.Cryptography.RIPEMD160.Create();
+                    var result = ripemd160.ComputeHash(fs);
                     fs.Close();
                     var buff = new System.Text.StringBuilder();
                     for (int x = 0; x < result.Length; x++)
