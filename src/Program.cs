@@ -145,7 +145,7 @@ namespace MireLor
                 {
                     // Populate '_args' with the file names given on the command line
                     //   (everything except the program path)
-                    var _args = args.Skip(1).Take(args.Length).ToArray();
+                    var _args = args.Skip(1).ToArray();
 
                     // Read all of the file names in the arguments
                     if (SelectedAlgorithm == "MD5")
@@ -398,7 +398,6 @@ namespace MireLor
         {
             if (Directory.Exists(f))
             {
-                new FileInfo(f);
                 return     "(directory)                       ";
             }
 
@@ -440,12 +439,9 @@ namespace MireLor
             string r = "";
             foreach (string f in H)
             {
-                var fa = new FileInfo(f);
-                string fn = fa.Name;
-
                 // Two spaces between hash and name, the same layout as md5sum-style checksum
                 // lines. Only the file name is kept, not the folder.
-                r = r + MD5Files(f) + "  " + fn + "\r\n";
+                r = r + MD5Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
             var Form = new MireLor.Multiple();
             Form.HashList.Text = r;
@@ -464,10 +460,7 @@ namespace MireLor
             string r = "";
             foreach (string f in H)
             {
-                var fa = new FileInfo(f);
-                string fn = fa.Name;
-
-                r = r + MD5Files(f) + "  " + fn + "\r\n";
+                r = r + MD5Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
             using (var Form = new Multiple())
             {
@@ -527,7 +520,6 @@ namespace MireLor
         {
             if (Directory.Exists(f))
             {
-                new FileInfo(f);
                 return     "(directory)                       ";
             }
 
@@ -569,10 +561,7 @@ namespace MireLor
             string r = "";
             foreach (string f in H)
             {
-                var fa = new FileInfo(f);
-                string fn = fa.Name;
-
-                r = r + SHA1Files(f) + "  " + fn + "\r\n";
+                r = r + SHA1Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
             var Form = new MireLor.Multiple();
             Form.HashList.Text = r;
@@ -590,10 +579,7 @@ namespace MireLor
             string r = "";
             foreach (string f in H)
             {
-                var fa = new FileInfo(f);
-                string fn = fa.Name;
-
-                r = r + SHA1Files(f) + "  " + fn + "\r\n";
+                r = r + SHA1Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
             using (var Form = new Multiple())
             {
@@ -653,7 +639,6 @@ namespace MireLor
         {
             if (Directory.Exists(f))
             {
-                new FileInfo(f);
                 return     "(directory)                       ";
             }
 
@@ -695,10 +680,7 @@ namespace MireLor
             string r = "";
             foreach (string f in H)
             {
-                var fa = new FileInfo(f);
-                string fn = fa.Name;
-
-                r = r + SHA256Files(f) + "  " + fn + "\r\n";
+                r = r + SHA256Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
             var Form = new MireLor.Multiple();
             Form.HashList.Text = r;
@@ -716,10 +698,7 @@ namespace MireLor
             string r = "";
             foreach (string f in H)
             {
-                var fa = new FileInfo(f);
-                string fn = fa.Name;
-
-                r = r + SHA256Files(f) + "  " + fn + "\r\n";
+                r = r + SHA256Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
             using (var Form = new Multiple())
             {
@@ -779,7 +758,6 @@ namespace MireLor
         {
             if (Directory.Exists(f))
             {
-                new FileInfo(f);
                 return "(directory)                       ";
             }
 
@@ -821,10 +799,7 @@ namespace MireLor
             string r = "";
             foreach (string f in H)
             {
-                var fa = new FileInfo(f);
-                string fn = fa.Name;
-
-                r = r + SHA384Files(f) + "  " + fn + "\r\n";
+                r = r + SHA384Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
             var Form = new MireLor.Multiple();
             Form.HashList.Text = r;
@@ -842,10 +817,7 @@ namespace MireLor
             string r = "";
             foreach (string f in H)
             {
-                var fa = new FileInfo(f);
-                string fn = fa.Name;
-
-                r = r + SHA384Files(f) + "  " + fn + "\r\n";
+                r = r + SHA384Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
             using (var Form = new Multiple())
             {
@@ -905,7 +877,6 @@ namespace MireLor
         {
             if (Directory.Exists(f))
             {
-                new FileInfo(f);
                 return     "(directory)                       ";
             }
 
@@ -947,10 +918,7 @@ namespace MireLor
             string r = "";
             foreach (string f in H)
             {
-                var fa = new FileInfo(f);
-                string fn = fa.Name;
-
-                r = r + SHA512Files(f) + "  " + fn + "\r\n";
+                r = r + SHA512Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
             var Form = new MireLor.Multiple();
             Form.HashList.Text = r;
@@ -968,10 +936,7 @@ namespace MireLor
             string r = "";
             foreach (string f in H)
             {
-                var fa = new FileInfo(f);
-                string fn = fa.Name;
-
-                r = r + SHA512Files(f) + "  " + fn + "\r\n";
+                r = r + SHA512Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
             using (var Form = new Multiple())
             {
@@ -1032,7 +997,6 @@ namespace MireLor
         {
             if (Directory.Exists(f))
             {
-                new FileInfo(f);
                 return   "(directory)                       ";
             }
 
@@ -1074,10 +1038,7 @@ namespace MireLor
             string r = "";
             foreach (string f in H)
             {
-                var fa = new FileInfo(f);
-                string fn = fa.Name;
-
-                r = r + RIPEMD160Files(f) + "  " + fn + "\r\n";
+                r = r + RIPEMD160Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
             var Form = new MireLor.Multiple();
             Form.HashList.Text = r;
@@ -1095,10 +1056,7 @@ namespace MireLor
             string r = "";
             foreach (string f in H)
             {
-                var fa = new FileInfo(f);
-                string fn = fa.Name;
-
-                r = r + RIPEMD160Files(f) + "  " + fn + "\r\n";
+                r = r + RIPEMD160Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
             using (var Form = new Multiple())
             {
@@ -1360,7 +1318,7 @@ namespace MireLor
         private void alwaysOnTopToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // CheckOnClick has already flipped Checked by the time this handler runs.
-            TopMost = alwaysOnTopToolStripMenuItem.Checked == true;
+            TopMost = alwaysOnTopToolStripMenuItem.Checked;
             SaveConfigFile(); // Save configuration file
         }
 
