@@ -5,7 +5,7 @@ namespace MireLor
 {
     /// <summary>
     /// Hashes typed text on each change into the owner's Hash box. The text is kept in
-    /// Spectrum.IBox, so it is back when the window opens again.
+    /// Spectrum.InputText, so it is back when the window opens again.
     /// </summary>
     public class InputWindow : System.Windows.Forms.Form
     {
@@ -65,13 +65,13 @@ namespace MireLor
             Text = "Text Input [" + Spectrum.SelectedAlgorithm + "]";
             Location = new System.Drawing.Point(Owner.Left, Owner.Bottom);
             Width = Owner.Width;
-            InputBox.Text = Spectrum.IBox;
+            InputBox.Text = Spectrum.InputText;
             InputBox.Select(InputBox.TextLength, 0);
         }
 
         private void InputBox_TextChanged(object sender, EventArgs e)
         {
-            Spectrum.IBox = InputBox.Text;
+            Spectrum.InputText = InputBox.Text;
             ((Spectrum)Owner).Hash.Text = Spectrum.HashString(InputBox.Text);
         }
 

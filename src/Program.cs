@@ -25,7 +25,7 @@ namespace MireLor
         /// <summary>
         /// Static so other forms can reach it through the class name.
         /// </summary>
-        public static string IBox = "";
+        public static string InputText = "";
 
         /// <summary>
         /// Length of each algorithm's digest as hex text, two characters per byte: a 32-byte

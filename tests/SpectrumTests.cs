@@ -28,7 +28,7 @@ namespace MireLor.Tests
             File.WriteAllText(Spectrum.ConfigFile, "DefaultAlgorithm=SHA256\nUppercase=False\nAlwaysOnTop=False");
             Spectrum.SelectedAlgorithm = "SHA256";
             Spectrum.Uppercase = false;
-            Spectrum.IBox = "";
+            Spectrum.InputText = "";
         }
 
         public void Dispose()
