@@ -434,10 +434,10 @@ namespace MireLor
         // ======================
         // MD5 Multi Hash method
         // ======================
-        private static void MD5MultiHash(string[] H)
+        private static void MD5MultiHash(string[] files)
         {
             string r = "";
-            foreach (string f in H)
+            foreach (string f in files)
             {
                 // Two spaces between hash and name, the same layout as md5sum-style checksum
                 // lines. Only the file name is kept, not the folder.
@@ -455,10 +455,10 @@ namespace MireLor
         /// Same list as MD5MultiHash, but shown modally over this form and disposed when closed.
         /// Every call site for multi-file input in this form uses this version.
         /// </summary>
-        private void MD5MultiHashOpen(string[] H)
+        private void MD5MultiHashOpen(string[] files)
         {
             string r = "";
-            foreach (string f in H)
+            foreach (string f in files)
             {
                 r = r + MD5Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
@@ -556,10 +556,10 @@ namespace MireLor
         // =======================
         // SHA1 Multi Hash method
         // =======================
-        private static void SHA1MultiHash(string[] H)
+        private static void SHA1MultiHash(string[] files)
         {
             string r = "";
-            foreach (string f in H)
+            foreach (string f in files)
             {
                 r = r + SHA1Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
@@ -574,10 +574,10 @@ namespace MireLor
         /// <summary>
         /// Modal SHA-1 list owned by this form.
         /// </summary>
-        private void SHA1MultiHashOpen(string[] H)
+        private void SHA1MultiHashOpen(string[] files)
         {
             string r = "";
-            foreach (string f in H)
+            foreach (string f in files)
             {
                 r = r + SHA1Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
@@ -675,10 +675,10 @@ namespace MireLor
         // =========================
         // SHA256 Multi Hash method
         // =========================
-        private static void SHA256MultiHash(string[] H)
+        private static void SHA256MultiHash(string[] files)
         {
             string r = "";
-            foreach (string f in H)
+            foreach (string f in files)
             {
                 r = r + SHA256Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
@@ -693,10 +693,10 @@ namespace MireLor
         /// <summary>
         /// Modal SHA-256 list owned by this form.
         /// </summary>
-        private void SHA256MultiHashOpen(string[] H)
+        private void SHA256MultiHashOpen(string[] files)
         {
             string r = "";
-            foreach (string f in H)
+            foreach (string f in files)
             {
                 r = r + SHA256Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
@@ -794,10 +794,10 @@ namespace MireLor
         // ========================
         // SHA384 Multi Hash method
         // ========================
-        private static void SHA384MultiHash(string[] H)
+        private static void SHA384MultiHash(string[] files)
         {
             string r = "";
-            foreach (string f in H)
+            foreach (string f in files)
             {
                 r = r + SHA384Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
@@ -812,10 +812,10 @@ namespace MireLor
         /// <summary>
         /// Modal SHA-384 list owned by this form.
         /// </summary>
-        private void SHA384MultiHashOpen(string[] H)
+        private void SHA384MultiHashOpen(string[] files)
         {
             string r = "";
-            foreach (string f in H)
+            foreach (string f in files)
             {
                 r = r + SHA384Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
@@ -913,10 +913,10 @@ namespace MireLor
         // =======================
         // SHA512 Multi Hash method
         // =======================
-        private static void SHA512MultiHash(string[] H)
+        private static void SHA512MultiHash(string[] files)
         {
             string r = "";
-            foreach (string f in H)
+            foreach (string f in files)
             {
                 r = r + SHA512Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
@@ -931,10 +931,10 @@ namespace MireLor
         /// <summary>
         /// Modal SHA-512 list owned by this form.
         /// </summary>
-        private void SHA512MultiHashOpen(string[] H)
+        private void SHA512MultiHashOpen(string[] files)
         {
             string r = "";
-            foreach (string f in H)
+            foreach (string f in files)
             {
                 r = r + SHA512Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
@@ -1033,10 +1033,10 @@ namespace MireLor
         // ===========================
         // RIPEMD160 Multi Hash method
         // ===========================
-        private static void RIPEMD160MultiHash(string[] H)
+        private static void RIPEMD160MultiHash(string[] files)
         {
             string r = "";
-            foreach (string f in H)
+            foreach (string f in files)
             {
                 r = r + RIPEMD160Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
@@ -1051,10 +1051,10 @@ namespace MireLor
         /// <summary>
         /// Modal RIPEMD-160 list owned by this form.
         /// </summary>
-        private void RIPEMD160MultiHashOpen(string[] H)
+        private void RIPEMD160MultiHashOpen(string[] files)
         {
             string r = "";
-            foreach (string f in H)
+            foreach (string f in files)
             {
                 r = r + RIPEMD160Files(f) + "  " + new FileInfo(f).Name + "\r\n";
             }
